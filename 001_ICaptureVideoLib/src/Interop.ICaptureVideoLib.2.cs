@@ -381,4 +381,30 @@ namespace ICaptureVideoLib
 		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType = MethodCodeType.Runtime)]
 		void AboutBox();
 	}
+
+	/// <summary>
+	/// Coclass interface of the control: it joins the dispatch interface and its events, and
+	/// CoClass names the class that `new ICaptureVideo()` activates. The Guid is the one of
+	/// _DICaptureVideo, the interface it stands for.
+	/// </summary>
+	[Guid("9F00C8CE-A1BE-4C03-A199-3B8F626560DC")]
+	[CoClass(typeof(ICaptureVideoClass))]
+	[ComImport]
+	public interface ICaptureVideo : _DICaptureVideo, _DICaptureVideoEvents_Event
+	{
+	}
+
+	/// <summary>
+	/// .NET events of the source interface; ComEventInterface names the provider that turns each
+	/// add and remove into an Advise or Unadvise on the control's connection point.
+	/// </summary>
+	[ComEventInterface(typeof(_DICaptureVideoEvents), typeof(_DICaptureVideoEvents_EventProvider))]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ComVisible(false)]
+	public interface _DICaptureVideoEvents_Event
+	{
+		event _DICaptureVideoEvents_GetImageNameEventHandler GetImageName;
+
+		event _DICaptureVideoEvents_CaptureButtonEventEventHandler CaptureButtonEvent;
+	}
 }

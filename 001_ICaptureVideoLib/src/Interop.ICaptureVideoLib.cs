@@ -548,5 +548,9 @@ namespace ICaptureVideoLib
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall, MethodCodeType = System.Runtime.CompilerServices.MethodCodeType.Runtime)]
     [System.Runtime.InteropServices.DispIdAttribute(122)]
     public virtual extern int AdvDevConf(int lConfiurationType, int bEnable);
+
+    public virtual extern event ICaptureVideoLib._DICaptureVideoEvents_GetImageNameEventHandler GetImageName;
+
+    public virtual extern event ICaptureVideoLib._DICaptureVideoEvents_CaptureButtonEventEventHandler CaptureButtonEvent;
   }
 }

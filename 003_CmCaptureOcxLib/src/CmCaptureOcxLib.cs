@@ -248,4 +248,25 @@ namespace CmCaptureOcxLib
     /// </summary>
     [ComVisible(false)]
     public delegate void _DCmCaptureOcxEvents_GetImageFileNameEventHandler([MarshalAs(UnmanagedType.BStr)] string FileName);
+
+    /// <summary>
+    /// Coclass interface of the control: the dispatch interface and its events together, with
+    /// CoClass naming the class that `new CmCaptureOcx()` activates. The Guid is that of
+    /// _DCmCaptureOcx.
+    /// </summary>
+    [ComImport, CoClass(typeof(CmCaptureOcxClass)), Guid("873E22E2-7397-4815-AD41-73CFF13A3BFA")]
+    public interface CmCaptureOcx : _DCmCaptureOcx, _DCmCaptureOcxEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// .NET events of the source interface. The provider named here advises a sink on the
+    /// control's connection point for each handler added.
+    /// </summary>
+    [ComEventInterface(typeof(_DCmCaptureOcxEvents), typeof(_DCmCaptureOcxEvents_EventProvider)), TypeLibType((short) 0x10), ComVisible(false)]
+    public interface _DCmCaptureOcxEvents_Event
+    {
+        event _DCmCaptureOcxEvents_GetImageFileNameEventHandler GetImageFileName;
+        event _DCmCaptureOcxEvents_FinishSeriesCaptureEventHandler FinishSeriesCapture;
+    }
 }

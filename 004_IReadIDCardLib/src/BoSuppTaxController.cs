@@ -151,6 +151,17 @@ namespace IReadIDCardLib {
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string getPhotobuf();
 
+        [DispId(13)]
+        public virtual extern string photo_path {
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+            [param: In]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+
         /// <summary>
         /// All arguments are passed by value as 32-bit ints or BSTRs; the result comes back as a
         /// string, not as a status code.

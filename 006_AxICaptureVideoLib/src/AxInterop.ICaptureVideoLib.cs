@@ -208,17 +208,15 @@ namespace AxICaptureVideoLib {
         }
         
         /// <summary>
-        /// The COM interface declares these as out parameters, so the values passed in through ref
-        /// are ignored and overwritten by the control.
+        /// The COM interface declares these as ref parameters: the control overwrites the values
+        /// passed in with the exposure value and its flags.
         /// </summary>
         public virtual int GetCameraExposure(int iDeviceIndex, ref int pIValue, ref int pIFlags) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCameraExposure", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             int returnValue;
-            // The ref arguments are passed as out, which works because a ref variable is already
-            // definitely assigned.
-            returnValue = this.ocx.GetCameraExposure(iDeviceIndex, out pIValue, out pIFlags);
+            returnValue = this.ocx.GetCameraExposure(iDeviceIndex, ref pIValue, ref pIFlags);
             return returnValue;
         }
         

@@ -781,7 +781,7 @@ namespace CaptureTest
 
             // Runs whether or not OpenDevice succeeded, and replaces the resolution chosen in
             // comboBoxRes.
-            USBVideo.SetResolusionByWH(iDeviceSelected, 2592, 480);
+            USBVideo.SetResolutionByWH(iDeviceSelected, 2592, 480);
 			
 
         }
@@ -812,8 +812,8 @@ namespace CaptureTest
 			//设置条码识别设置
 			int iCheck=0;
 			// Pushed on every shot, before the grab, so the capture follows the current checkbox.
-			int iInverse = checkBoxBarcode.Checked ? 0: 1;
-			iCheck= USBVideo.SetDeviceBarcode(iDeviceSelected, iInverse);
+			int iGetBarcode = checkBoxBarcode.Checked ? 1: 0;
+			iCheck= USBVideo.SetDeviceBarcode(iDeviceSelected, iGetBarcode);
 			if (iCheck==0)
 			{
 				LabelMsg.Text = "条码识别设置成功\n" + LabelMsg.Text;
@@ -1121,10 +1121,11 @@ namespace CaptureTest
 		private void btnChangeFilePath_Click(object sender, System.EventArgs e)
 		{
 			fBDChangeFilePath.ShowDialog();
-			// Only a non-empty selection replaces the save folder.
+			// Only a non-empty selection replaces the save folder. It is stored with the trailing
+			// backslash that the file names are joined to.
 			if(fBDChangeFilePath.SelectedPath != "")
 			{
-				szfilePath = fBDChangeFilePath.SelectedPath.Trim();
+				szfilePath = fBDChangeFilePath.SelectedPath.Trim().TrimEnd('\\') + "\\";
 				textFilePath.Text = szfilePath;
 				LabelMsg.Text = "更改保存目录为："+szfilePath;
 			}
@@ -1168,7 +1169,7 @@ namespace CaptureTest
 			// Reads the camera from the list, not from iDeviceSelected.
 			int iWidth = USBVideo.GetResolutionWidth(comCameraType.SelectedIndex,comboBoxRes.SelectedIndex);
 			int iHeight = USBVideo.GetResolutionHeight(comCameraType.SelectedIndex,comboBoxRes.SelectedIndex);
-            USBVideo.SetResolusionByWH(comCameraType.SelectedIndex, iWidth, iHeight);
+            USBVideo.SetResolutionByWH(comCameraType.SelectedIndex, iWidth, iHeight);
 		}
     }
 }
