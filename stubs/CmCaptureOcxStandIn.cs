@@ -31,26 +31,10 @@ namespace Stubs
             string extension = Path.GetExtension(ImgPath).ToLowerInvariant();
             ImageFormat format = extension == ".jpg" ? ImageFormat.Jpeg : extension == ".bmp" ? ImageFormat.Bmp : extension == ".png" ? ImageFormat.Png : null;
             if (format == null) return 2;
-            string scene = Environment.GetEnvironmentVariable("CAPTURE_SCENE");
-            using (Bitmap frame = new Bitmap(running.Width, running.Height))
-            using (Graphics g = Graphics.FromImage(frame))
+            using (Bitmap frame = CaptureVideoStandIn.Scene(running, GetDevFriendName(0)))
+            using (FileStream stream = new FileStream(ImgPath, FileMode.Create))
             {
-                g.Clear(Color.White);
-                if (!string.IsNullOrEmpty(scene) && File.Exists(scene))
-                {
-                    using (Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(scene))))
-                    {
-                        g.DrawImage(image, 0, 0, running.Width, running.Height);
-                    }
-                }
-                else
-                {
-                    g.DrawString(GetDevFriendName(0), SystemFonts.DefaultFont, Brushes.Black, 10, 10);
-                }
-                using (FileStream stream = new FileStream(ImgPath, FileMode.Create))
-                {
-                    frame.Save(stream, format);
-                }
+                frame.Save(stream, format);
             }
             return 0;
         }
