@@ -1,7 +1,8 @@
 // Stand-in for the CmCaptureOcx ActiveX control and its camera, which can't be had here. Only
 // what the example calls works: one camera, started at a size, captures a frame to a file (the
 // image that CAPTURE_SCENE names, scaled, else a plain generated frame). The rest throw
-// NotImplementedException. Results: 0 success, 1 camera not started, 2 a bad argument.
+// NotImplementedException. Results: 0 success, 1 camera not started, 2 a bad argument or a file it
+// cannot write.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -31,10 +32,17 @@ namespace Stubs
             string extension = Path.GetExtension(ImgPath).ToLowerInvariant();
             ImageFormat format = extension == ".jpg" ? ImageFormat.Jpeg : extension == ".bmp" ? ImageFormat.Bmp : extension == ".png" ? ImageFormat.Png : null;
             if (format == null) return 2;
-            using (Bitmap frame = CaptureVideoStandIn.Scene(running, GetDevFriendName(0)))
-            using (FileStream stream = new FileStream(ImgPath, FileMode.Create))
+            try
             {
-                frame.Save(stream, format);
+                using (Bitmap frame = CaptureVideoStandIn.Scene(running, GetDevFriendName(0)))
+                using (FileStream stream = new FileStream(ImgPath, FileMode.Create))
+                {
+                    frame.Save(stream, format);
+                }
+            }
+            catch (IOException)
+            {
+                return 2;
             }
             return 0;
         }
