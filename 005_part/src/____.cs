@@ -176,6 +176,8 @@ namespace 安全设置
 
         public static Guid IID_IInternetSecurityManager = new Guid("79eac9ee-baf9-11ce-8c82-00aa004ba90b");
 
+        public static Guid CLSID_InternetZoneManager = new Guid("7b8a2d95-0ac9-11d1-896c-00c04fb6bfc4");
+
         /// <summary>
         /// Zone names
         /// </summary>
@@ -202,16 +204,25 @@ namespace 安全设置
         }
         public void addTrustSite(string url)
         {
-            // SZM_CREATE adds the pattern to the Trusted zone for the current user. The returned
-            // HRESULT is not checked, so a rejected pattern does not throw, and the loop in Main
-            // goes on to the next site.
+            // SZM_CREATE adds the pattern to the Trusted zone for the current user. A rejected
+            // pattern is reported with its HRESULT and does not throw, so the loop in Main goes on
+            // to the next site.
             int op = _ism.SetZoneMapping(URLZONE_TRUSTED, url, SZM_CREATE);
+            if (op != 0)
+            {
+                Console.WriteLine(url + ": 0x" + op.ToString("X8"));
+            }
         }
         public void SetMinLevel()
         {
+            // Zone attributes belong to the zone manager, not to the security manager. The
+            // current attributes are read first so that only the minimum level changes.
+            IInternetZoneManager zm = (IInternetZoneManager)Activator.CreateInstance(Type.GetTypeFromCLSID(CLSID_InternetZoneManager));
             ZoneAttributes za = new ZoneAttributes();
+            za.Size = (uint)Marshal.SizeOf(typeof(ZoneAttributes));
+            zm.GetZoneAttributes(URLZONE_TRUSTED, ref za);
             za.TemplateMinLevel = 0x11000;
-            int op = _ism.SetZoneAttributes(URLZONE_TRUSTED, ref za);
+            int op = zm.SetZoneAttributes(URLZONE_TRUSTED, ref za);
         }
     }
 
@@ -264,6 +275,17 @@ namespace 安全设置
         int GetZoneAttributes(uint dwZone, ref ZoneAttributes pZoneAttributes);
     }
 
+    // Only the first two methods of the interface are declared; the rest of its vtable is not called.
+    [ComImport(), InterfaceType(ComInterfaceType.InterfaceIsIUnknown),
+         Guid("79EAC9EF-BAF9-11CE-8C82-00AA004BA90B")]
+    public interface IInternetZoneManager
+    {
+        [PreserveSig]
+        int GetZoneAttributes(uint dwZone, ref ZoneAttributes pZoneAttributes);
+        [PreserveSig]
+        int SetZoneAttributes(uint dwZone, ref ZoneAttributes pZoneAttributes);
+    }
+
     public enum URLZONEREG
     {
         URLZONEREG_DEFAULT,
@@ -273,12 +295,16 @@ namespace 安全设置
 
 
     // WIN32 Structures
-    [StructLayout(LayoutKind.Sequential)]
+    // ZONEATTRIBUTES: a 32-bit size, then three inline WCHAR arrays (MAX_PATH, MAX_ZONE_DESCRIPTION, MAX_PATH).
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Unicode)]
     public struct ZoneAttributes
     {
-        public ulong Size;
+        public uint Size;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
         public string DisplayName;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 200)]
         public string Description;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
         public string IconPath;
         public uint TemplateMinLevel;
         public uint TemplateRecommended;

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using AxCmCaptureOcxLib;
 using AxIReadIDCardLib;
@@ -33,6 +34,13 @@ namespace CaptureTest.Tests
                 Assert.Equal(0, process.ExitCode);
                 Assert.Equal("unInstall.bat: driver and configuration removed\nICaptureVideo_uninstall.bat: ICaptureVideo control unregistered\n", output);
             }
+        }
+
+        [Fact]
+        public void InstallsZoneAttributesHaveTheNativeLayout()
+        {
+            Assert.Equal(1460, Marshal.SizeOf(typeof(安全设置.ZoneAttributes)));
+            Assert.Equal(1444, (int)Marshal.OffsetOf(typeof(安全设置.ZoneAttributes), "TemplateMinLevel"));
         }
 
         [Fact]
