@@ -772,16 +772,14 @@ namespace CaptureTest
 			if (USBVideo.OpenDevice(iDeviceSelected)==0)			
 			{
 				LabelMsg.Text="启动设备成功\n"+LabelMsg.Text;
+				//打开后设置分辨率列表中选择的分辨率
+				USBVideo.SetResolutionByWH(iDeviceSelected, USBVideo.GetResolutionWidth(iDeviceSelected, comboBoxRes.SelectedIndex), USBVideo.GetResolutionHeight(iDeviceSelected, comboBoxRes.SelectedIndex));
 			}
 			else
 			{
 				LabelMsg.Text="启动设备失败\n"+LabelMsg.Text;
 
 			}
-
-            // Runs whether or not OpenDevice succeeded, and replaces the resolution chosen in
-            // comboBoxRes.
-            USBVideo.SetResolutionByWH(iDeviceSelected, 2592, 480);
 			
 
         }
@@ -852,7 +850,7 @@ namespace CaptureTest
 			// Replaces the whole log rather than prepending to it.
 			LabelMsg.Text = "当前已拍照"+iImgCount.ToString()+"张";
 			// Keeps the two newest file names for merging. After the first shot strMerge1 is still
-			// null.
+			// null, so merging waits for the second.
 			strMerge1 = strMerge2;
 			strMerge2 = strFileName;
 			fileArrayList.Add(strFileName);
@@ -951,7 +949,7 @@ namespace CaptureTest
 		private void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			//合并最近两张图像
-			if (iImgCount > 0)
+			if (iImgCount > 1)
 			{
 				// The index follows the list order: 0 is left-right, 1 is top-bottom. The output
 				// always goes to the same fixed path.
@@ -983,6 +981,7 @@ namespace CaptureTest
 			{
 				ImageForm pic = new ImageForm(strtemp);
 				pic.ShowDialog();
+				pic.Dispose();
 			}
 		}
 
@@ -1116,6 +1115,7 @@ namespace CaptureTest
 					break;
 				}
 			}
+			watermarkClr.Dispose();
 		}
 
 		private void btnChangeFilePath_Click(object sender, System.EventArgs e)

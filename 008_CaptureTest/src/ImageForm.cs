@@ -25,5 +25,15 @@ namespace CaptureTest
             this.Name = "ImageForm";
             this.Text = "ImageForm";
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            //PictureBox不释放它显示的图像
+            if (disposing)
+            {
+                this.pictureBox.Image.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
