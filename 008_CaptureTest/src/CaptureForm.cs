@@ -773,7 +773,7 @@ namespace CaptureTest
 			{
 				LabelMsg.Text="启动设备成功\n"+LabelMsg.Text;
 				//打开后设置分辨率列表中选择的分辨率
-				USBVideo.SetResolutionByWH(iDeviceSelected, USBVideo.GetResolutionWidth(iDeviceSelected, comboBoxRes.SelectedIndex), USBVideo.GetResolutionHeight(iDeviceSelected, comboBoxRes.SelectedIndex));
+				comboBoxRes_SelectedIndexChanged(sender, e);
 			}
 			else
 			{
