@@ -2,7 +2,7 @@ namespace CmCaptureOcxLib {
     
     /// <summary>
     /// The events of _DCmCaptureOcxEvents_Event and the finalizer that Dispose invokes; the add
-    /// and remove methods they forward to are in CmCaptureOcx.cs.
+    /// and remove methods they forward to are in CmCaptureOcxEvents.cs.
     /// </summary>
     internal sealed partial class _DCmCaptureOcxEvents_EventProvider {
         
