@@ -67,101 +67,79 @@ namespace AxICaptureVideoLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowDeviceErrorMessage", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
             // The int result comes straight from the control. The wrapper neither interprets nor
             // checks it, so callers must apply the control's own success and error codes.
-            returnValue = this.ocx.ShowDeviceErrorMessage(bShowMessage);
-            return returnValue;
+            return this.ocx.ShowDeviceErrorMessage(bShowMessage);
         }
         
         public virtual int FtpUploadFile(string url, string userName, string password, string serverPath, string filePath) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("FtpUploadFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.FtpUploadFile(url, userName, password, serverPath, filePath);
-            return returnValue;
+            return this.ocx.FtpUploadFile(url, userName, password, serverPath, filePath);
         }
         
         public virtual int GetFtpUploadState() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetFtpUploadState", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.GetFtpUploadState();
-            return returnValue;
+            return this.ocx.GetFtpUploadState();
         }
         
         public virtual int ReduceShadow(int bReduceShadow) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ReduceShadow", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.ReduceShadow(bReduceShadow);
-            return returnValue;
+            return this.ocx.ReduceShadow(bReduceShadow);
         }
         
         public virtual int RepairDistortion(int bRepairDistortion) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RepairDistortion", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.RepairDistortion(bRepairDistortion);
-            return returnValue;
+            return this.ocx.RepairDistortion(bRepairDistortion);
         }
         
         public virtual int StartContinuous(string szFilePath, int bShowWindow) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StartContinuous", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.StartContinuous(szFilePath, bShowWindow);
-            return returnValue;
+            return this.ocx.StartContinuous(szFilePath, bShowWindow);
         }
         
         public virtual int SetVideoPara(int iParaType, int iParaValue) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetVideoPara", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.SetVideoPara(iParaType, iParaValue);
-            return returnValue;
+            return this.ocx.SetVideoPara(iParaType, iParaValue);
         }
         
         public virtual int GetVideoPara(int iParaType, int iValueType) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetVideoPara", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.GetVideoPara(iParaType, iValueType);
-            return returnValue;
+            return this.ocx.GetVideoPara(iParaType, iValueType);
         }
         
         public virtual int ShowWaterMark(int bShow) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowWaterMark", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.ShowWaterMark(bShow);
-            return returnValue;
+            return this.ocx.ShowWaterMark(bShow);
         }
         
         public virtual int HTTPUploadFile(string szHostName, string szServerPath, int iPortNo, string szFileName, string szUserName, string szPassWord) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HTTPUploadFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.HTTPUploadFile(szHostName, szServerPath, iPortNo, szFileName, szUserName, szPassWord);
-            return returnValue;
+            return this.ocx.HTTPUploadFile(szHostName, szServerPath, iPortNo, szFileName, szUserName, szPassWord);
         }
         
         public virtual int AddRequestHeader(string szHeaderKey, string szKeyValue) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddRequestHeader", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.AddRequestHeader(szHeaderKey, szKeyValue);
-            return returnValue;
+            return this.ocx.AddRequestHeader(szHeaderKey, szKeyValue);
         }
         
         public virtual void ZoomInOut(int isOut) {
@@ -184,27 +162,21 @@ namespace AxICaptureVideoLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCutRect", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.SetCutRect(iWidth, iHeight);
-            return returnValue;
+            return this.ocx.SetCutRect(iWidth, iHeight);
         }
         
         public virtual int SetGrabbedDPI(int iXDPI, int iYDPI) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetGrabbedDPI", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.SetGrabbedDPI(iXDPI, iYDPI);
-            return returnValue;
+            return this.ocx.SetGrabbedDPI(iXDPI, iYDPI);
         }
         
         public virtual int SwitchVideoRange(int lRangeType) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SwitchVideoRange", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.SwitchVideoRange(lRangeType);
-            return returnValue;
+            return this.ocx.SwitchVideoRange(lRangeType);
         }
         
         /// <summary>
@@ -215,110 +187,86 @@ namespace AxICaptureVideoLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCameraExposure", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.GetCameraExposure(iDeviceIndex, ref pIValue, ref pIFlags);
-            return returnValue;
+            return this.ocx.GetCameraExposure(iDeviceIndex, ref pIValue, ref pIFlags);
         }
         
         public virtual int MultiPageTiff(string szDesFileName, string szImageFileName, int lType) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MultiPageTiff", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.MultiPageTiff(szDesFileName, szImageFileName, lType);
-            return returnValue;
+            return this.ocx.MultiPageTiff(szDesFileName, szImageFileName, lType);
         }
         
         public virtual int RemoveOnePageInTIFF(string szTiffFileName, int lPageIdx) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("RemoveOnePageInTIFF", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.RemoveOnePageInTIFF(szTiffFileName, lPageIdx);
-            return returnValue;
+            return this.ocx.RemoveOnePageInTIFF(szTiffFileName, lPageIdx);
         }
         
         public virtual int SetResolutionIndex(int iDeviceIndex, int iResIndex) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetResolutionIndex", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.SetResolutionIndex(iDeviceIndex, iResIndex);
-            return returnValue;
+            return this.ocx.SetResolutionIndex(iDeviceIndex, iResIndex);
         }
         
         public virtual string Get2DimensionalBarCode(string strFile) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Get2DimensionalBarCode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue;
             // String results are returned exactly as the control produced them; the wrapper adds
             // no conversion or null handling.
-            returnValue = this.ocx.Get2DimensionalBarCode(strFile);
-            return returnValue;
+            return this.ocx.Get2DimensionalBarCode(strFile);
         }
         
         public virtual int GetFaceRegions(string src_path, string result_path) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetFaceRegions", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.GetFaceRegions(src_path, result_path);
-            return returnValue;
+            return this.ocx.GetFaceRegions(src_path, result_path);
         }
         
         public virtual string GetBase64Ex(string szFileName) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetBase64Ex", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue;
-            returnValue = this.ocx.GetBase64Ex(szFileName);
-            return returnValue;
+            return this.ocx.GetBase64Ex(szFileName);
         }
         
         public virtual string GetBarcodeEx(string szFileName) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetBarcodeEx", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue;
-            returnValue = this.ocx.GetBarcodeEx(szFileName);
-            return returnValue;
+            return this.ocx.GetBarcodeEx(szFileName);
         }
         
         public virtual string GetResolutionEx(int iDeviceIndex) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetResolutionEx", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue;
-            returnValue = this.ocx.GetResolutionEx(iDeviceIndex);
-            return returnValue;
+            return this.ocx.GetResolutionEx(iDeviceIndex);
         }
         
         public virtual int AddWaterMarkEx(string szInfo, int iType, int iTransp, int iPos, int iSize, int iColor, int bShow) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddWaterMarkEx", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.AddWaterMarkEx(szInfo, iType, iTransp, iPos, iSize, iColor, bShow);
-            return returnValue;
+            return this.ocx.AddWaterMarkEx(szInfo, iType, iTransp, iPos, iSize, iColor, bShow);
         }
         
         public virtual int ImageOptimization(int lOptimizationType, int bEnable) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ImageOptimization", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.ImageOptimization(lOptimizationType, bEnable);
-            return returnValue;
+            return this.ocx.ImageOptimization(lOptimizationType, bEnable);
         }
         
         public virtual int AdvDevConf(int lConfiurationType, int bEnable) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AdvDevConf", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.AdvDevConf(lConfiurationType, bEnable);
-            return returnValue;
+            return this.ocx.AdvDevConf(lConfiurationType, bEnable);
         }
         
         /// <summary>
@@ -336,279 +284,217 @@ namespace AxICaptureVideoLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("OpenDevice", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.OpenDevice(iDeviceIndex);
-            return returnValue;
+            return this.ocx.OpenDevice(iDeviceIndex);
         }
         
         public virtual int CloseDeviceEx() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CloseDeviceEx", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.CloseDeviceEx();
-            return returnValue;
+            return this.ocx.CloseDeviceEx();
         }
         
         public virtual int ShowDevicePages(int iDeviceIndex) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ShowDevicePages", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.ShowDevicePages(iDeviceIndex);
-            return returnValue;
+            return this.ocx.ShowDevicePages(iDeviceIndex);
         }
         
         public virtual int SetColorMode(int iColorMode) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetColorMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.SetColorMode(iColorMode);
-            return returnValue;
+            return this.ocx.SetColorMode(iColorMode);
         }
         
         public virtual int SetGrabbedDPIEx(int iDPI) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetGrabbedDPIEx", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.SetGrabbedDPIEx(iDPI);
-            return returnValue;
+            return this.ocx.SetGrabbedDPIEx(iDPI);
         }
         
         public virtual int GrabToFile(string szFileName) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GrabToFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.GrabToFile(szFileName);
-            return returnValue;
+            return this.ocx.GrabToFile(szFileName);
         }
         
         public virtual int SetDeviceRotate(int iDeviceIndex, int iAngle) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetDeviceRotate", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.SetDeviceRotate(iDeviceIndex, iAngle);
-            return returnValue;
+            return this.ocx.SetDeviceRotate(iDeviceIndex, iAngle);
         }
         
         public virtual int SetCutPageType(int iDeviceIndex, int iCutType) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCutPageType", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.SetCutPageType(iDeviceIndex, iCutType);
-            return returnValue;
+            return this.ocx.SetCutPageType(iDeviceIndex, iCutType);
         }
         
         public virtual int SetJPGQuality(int iJPGQuality) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetJPGQuality", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.SetJPGQuality(iJPGQuality);
-            return returnValue;
+            return this.ocx.SetJPGQuality(iJPGQuality);
         }
         
         public virtual int GetResolutionCount(int iDeviceIndex) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetResolutionCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.GetResolutionCount(iDeviceIndex);
-            return returnValue;
+            return this.ocx.GetResolutionCount(iDeviceIndex);
         }
         
         public virtual int GetResolutionWidth(int iDeviceIndex, int iResIndex) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetResolutionWidth", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.GetResolutionWidth(iDeviceIndex, iResIndex);
-            return returnValue;
+            return this.ocx.GetResolutionWidth(iDeviceIndex, iResIndex);
         }
         
         public virtual int GetResolutionHeight(int iDeviceIndex, int iResIndex) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetResolutionHeight", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.GetResolutionHeight(iDeviceIndex, iResIndex);
-            return returnValue;
+            return this.ocx.GetResolutionHeight(iDeviceIndex, iResIndex);
         }
         
         public virtual int SetResolutionByWH(int iDeviceIdx, int iResWidth, int iResHeight) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetResolutionByWH", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.SetResolutionByWH(iDeviceIdx, iResWidth, iResHeight);
-            return returnValue;
+            return this.ocx.SetResolutionByWH(iDeviceIdx, iResWidth, iResHeight);
         }
 
         public virtual int GetDeviceCount() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDeviceCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.GetDeviceCount();
-            return returnValue;
+            return this.ocx.GetDeviceCount();
         }
 
         public virtual string GetBase64String() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetBase64String", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue;
-            returnValue = this.ocx.GetBase64String();
-            return returnValue;
+            return this.ocx.GetBase64String();
         }
         
         public virtual string GetBase64FromFile(string szFileName) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetBase64FromFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue;
-            returnValue = this.ocx.GetBase64FromFile(szFileName);
-            return returnValue;
+            return this.ocx.GetBase64FromFile(szFileName);
         }
         
         public virtual int WaterMark(string szInfo, int iType, int iTransp, int iPos, int iSize, int iColor) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("WaterMark", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.WaterMark(szInfo, iType, iTransp, iPos, iSize, iColor);
-            return returnValue;
+            return this.ocx.WaterMark(szInfo, iType, iTransp, iPos, iSize, iColor);
         }
         
         public virtual string GetDeviceVIDPID(int iDeviceIndex) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDeviceVIDPID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue;
-            returnValue = this.ocx.GetDeviceVIDPID(iDeviceIndex);
-            return returnValue;
+            return this.ocx.GetDeviceVIDPID(iDeviceIndex);
         }
         
         public virtual int SetDeviceBarcode(int iDeviceIndex, int iGetBarcode) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetDeviceBarcode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.SetDeviceBarcode(iDeviceIndex, iGetBarcode);
-            return returnValue;
+            return this.ocx.SetDeviceBarcode(iDeviceIndex, iGetBarcode);
         }
 
         public virtual int GetBarcodeCount() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetBarcodeCount", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.GetBarcodeCount();
-            return returnValue;
+            return this.ocx.GetBarcodeCount();
         }
         
         public virtual string GetBarcodeContent(int iBarcodeIndex) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetBarcodeContent", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue;
-            returnValue = this.ocx.GetBarcodeContent(iBarcodeIndex);
-            return returnValue;
+            return this.ocx.GetBarcodeContent(iBarcodeIndex);
         }
         
         public virtual string GetBarcodeTypeName(int iBarcodeIndex) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetBarcodeTypeName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue;
-            returnValue = this.ocx.GetBarcodeTypeName(iBarcodeIndex);
-            return returnValue;
+            return this.ocx.GetBarcodeTypeName(iBarcodeIndex);
         }
         
         public virtual int SetCameraExposure(int iDeviceIndex, int iExposureValue) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetCameraExposure", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.SetCameraExposure(iDeviceIndex, iExposureValue);
-            return returnValue;
+            return this.ocx.SetCameraExposure(iDeviceIndex, iExposureValue);
         }
         
         public virtual int GetCameraExposureEx(int iDeviceIndex) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCameraExposureEx", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.GetCameraExposureEx(iDeviceIndex);
-            return returnValue;
+            return this.ocx.GetCameraExposureEx(iDeviceIndex);
         }
         
         public virtual int MergeImages(string szSrcFileName1, string szSrcFileName2, string szDstFileName, int iMergeType) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MergeImages", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.MergeImages(szSrcFileName1, szSrcFileName2, szDstFileName, iMergeType);
-            return returnValue;
+            return this.ocx.MergeImages(szSrcFileName1, szSrcFileName2, szDstFileName, iMergeType);
         }
         
         public virtual int GetDeviceState(int iDeviceIndex) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDeviceState", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.GetDeviceState(iDeviceIndex);
-            return returnValue;
+            return this.ocx.GetDeviceState(iDeviceIndex);
         }
         
         public virtual string GetOcxVersion() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetOcxVersion", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue;
-            returnValue = this.ocx.GetOcxVersion();
-            return returnValue;
+            return this.ocx.GetOcxVersion();
         }
         
         public virtual int TriggerAutoFocus() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TriggerAutoFocus", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.TriggerAutoFocus();
-            return returnValue;
+            return this.ocx.TriggerAutoFocus();
         }
         
         public virtual int ImagesToMultiPageFile(string szFileName, int iFlag) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ImagesToMultiPageFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.ImagesToMultiPageFile(szFileName, iFlag);
-            return returnValue;
+            return this.ocx.ImagesToMultiPageFile(szFileName, iFlag);
         }
         
         public virtual int StartRecordingVideo(string bstrFileName) {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StartRecordingVideo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.StartRecordingVideo(bstrFileName);
-            return returnValue;
+            return this.ocx.StartRecordingVideo(bstrFileName);
         }
         
         public virtual int StopRecordingVideo() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("StopRecordingVideo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue;
-            returnValue = this.ocx.StopRecordingVideo();
-            return returnValue;
+            return this.ocx.StopRecordingVideo();
         }
         
         protected override void CreateSink() {

@@ -59,8 +59,7 @@ namespace AxIReadIDCardLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ReadIDCard", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int returnValue = this.ocx.ReadIDCard();
-            return returnValue;
+            return this.ocx.ReadIDCard();
         }
         
         /// <summary>
@@ -71,88 +70,77 @@ namespace AxIReadIDCardLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetName();
-            return returnValue;
+            return this.ocx.GetName();
         }
         
         public virtual string GetCardID() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCardID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetCardID();
-            return returnValue;
+            return this.ocx.GetCardID();
         }
         
         public virtual string GetSex() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetSex", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetSex();
-            return returnValue;
+            return this.ocx.GetSex();
         }
         
         public virtual string GetNation() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetNation", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetNation();
-            return returnValue;
+            return this.ocx.GetNation();
         }
         
         public virtual string GetAddress() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetAddress", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetAddress();
-            return returnValue;
+            return this.ocx.GetAddress();
         }
         
         public virtual string GetBirthday() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetBirthday", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetBirthday();
-            return returnValue;
+            return this.ocx.GetBirthday();
         }
         
         public virtual string GetValidStart() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetValidStart", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetValidStart();
-            return returnValue;
+            return this.ocx.GetValidStart();
         }
         
         public virtual string GetValidEnd() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetValidEnd", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetValidEnd();
-            return returnValue;
+            return this.ocx.GetValidEnd();
         }
         
         public virtual string GetPolice() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPolice", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetPolice();
-            return returnValue;
+            return this.ocx.GetPolice();
         }
         
         public virtual string GetIDCardInfo() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetIDCardInfo", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetIDCardInfo();
-            return returnValue;
+            return this.ocx.GetIDCardInfo();
         }
         
         public virtual string GetIDPhotoBase64Str() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetIDPhotoBase64Str", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetIDPhotoBase64Str();
-            return returnValue;
+            return this.ocx.GetIDPhotoBase64Str();
         }
         
         /// <summary>
@@ -163,16 +151,14 @@ namespace AxIReadIDCardLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ReadCard", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.ReadCard(comNo, timeOut, flag, sfzLx, mode, pre, post);
-            return returnValue;
+            return this.ocx.ReadCard(comNo, timeOut, flag, sfzLx, mode, pre, post);
         }
         
         public virtual string GetHeadName() {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetHeadName", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.GetHeadName();
-            return returnValue;
+            return this.ocx.GetHeadName();
         }
         
         /// <summary>
@@ -183,8 +169,7 @@ namespace AxIReadIDCardLib {
             if ((this.ocx == null)) {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("HttpSendFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.HttpSendFile(file_path, httpUrl);
-            return returnValue;
+            return this.ocx.HttpSendFile(file_path, httpUrl);
         }
         
         /// <summary>
