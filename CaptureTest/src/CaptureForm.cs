@@ -801,7 +801,7 @@ namespace CaptureTest
         private void Shot_Click(object sender, System.EventArgs e)
         {
 			
-			szfilePath=textFilePath.Text.ToString().Trim();		//保存文件路径		
+			szfilePath=textFilePath.Text.Trim();		//保存文件路径		
 			string strFileName;			//文件名
 			// The folder text is joined without a separator, so it must end with a backslash. For
 			// example "D:\capture_images\" + 3 + ".jpg" gives "D:\capture_images\3.jpg".
@@ -1133,7 +1133,7 @@ namespace CaptureTest
 
 		private void btnMakeMultiPageFile_Click(object sender, System.EventArgs e)
 		{
-			szfilePath=textFilePath.Text.ToString().Trim();		//保存文件路径		
+			szfilePath=textFilePath.Text.Trim();		//保存文件路径		
 			string strTemp="";
 			if(radioPDF.Checked && !radioTif.Checked)
 			{

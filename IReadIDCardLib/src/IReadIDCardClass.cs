@@ -44,9 +44,7 @@ namespace IReadIDCardLib {
             // built from the bytes above. If none exists, the out value may be null and later
             // advise calls would fail.
             m_ConnectionPointContainer.FindConnectionPoint(ref iidd, out pConnectionPoint);
-            // The 'as' cast gives null rather than throwing if the returned object is not an
-            // IConnectionPoint.
-            m_ConnectionPoint = pConnectionPoint as IConnectionPoint;
+            m_ConnectionPoint = pConnectionPoint;
             // The sink helper list starts empty here; each helper added later keeps its own cookie
             // for unadvising.
             m_aEventSinkHelpers = new ArrayList();
