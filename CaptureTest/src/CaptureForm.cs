@@ -354,7 +354,7 @@ namespace CaptureTest
             this.comboMergeType.Name = "comboMergeType";
             this.comboMergeType.Size = new System.Drawing.Size(64, 20);
             this.comboMergeType.TabIndex = 22;
-            this.comboMergeType.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboMergeType.SelectedIndexChanged += new System.EventHandler(this.comboMergeType_SelectedIndexChanged);
             // 
             // label6
             // 
@@ -946,7 +946,7 @@ namespace CaptureTest
 			LabelMsg.Text = string.Format("当前曝光度是{0}",itrackBarExposure);
 			USBVideo.SetCameraExposure(iDeviceSelected,itrackBarExposure);
 		}
-		private void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void comboMergeType_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			//合并最近两张图像
 			if (iImgCount > 1)
@@ -993,13 +993,13 @@ namespace CaptureTest
 
 		private void BtnDPI_Click(object sender, System.EventArgs e)
 		{
-			string strSender=textBoxDPI.Text.Trim();
+			string strDPI=textBoxDPI.Text.Trim();
 			int iResult=1;
 			
 			// Digits only. MaxLength 4 caps the value at 9999, so int.Parse cannot overflow.
-			if(System.Text.RegularExpressions.Regex.IsMatch(strSender,@"^\d+$"))  
+			if(System.Text.RegularExpressions.Regex.IsMatch(strDPI,@"^\d+$"))  
 			{
-                iResult = USBVideo.SetGrabbedDPIEx(int.Parse(strSender));
+                iResult = USBVideo.SetGrabbedDPIEx(int.Parse(strDPI));
 				if (iResult==0)
 				{
 					LabelMsg.Text="图像DPI设置成功 ";
@@ -1018,20 +1018,20 @@ namespace CaptureTest
 		private void comboColor_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			//设置图像色彩类型;
-			int ispot = comboColor.SelectedIndex;
+			int iColorMode = comboColor.SelectedIndex;
 			int iResult = 1;
 			// The list index equals the colour mode: 0 colour, 1 grey, 2 black and white. Any
 			// other index falls back to 0.
-			switch(ispot)
+			switch(iColorMode)
 			{
 				case 0:			//彩色
-                    iResult = USBVideo.SetColorMode(ispot);
+                    iResult = USBVideo.SetColorMode(iColorMode);
 					break;
 				case 1:			//灰度
-                    iResult = USBVideo.SetColorMode(ispot);
+                    iResult = USBVideo.SetColorMode(iColorMode);
 					break;
 				case 2:			//黑白
-                    iResult = USBVideo.SetColorMode(ispot);
+                    iResult = USBVideo.SetColorMode(iColorMode);
 					break;
 				default:
                     iResult = USBVideo.SetColorMode(0);
@@ -1069,22 +1069,22 @@ namespace CaptureTest
 
 		private void trackBarQuality_Scroll(object sender, System.EventArgs e)
 		{
-			int iSpeed = trackBarQuality.Value;
-			LabelMsg.Text = string.Format("当前设置的图像质量是：{0}",iSpeed);
-			USBVideo.SetJPGQuality(iSpeed);
+			int iQuality = trackBarQuality.Value;
+			LabelMsg.Text = string.Format("当前设置的图像质量是：{0}",iQuality);
+			USBVideo.SetJPGQuality(iQuality);
 
 		}
 		private void AddWaterMark()
 		{
 			//水印
-			int iPosition = comboWaterMark.SelectedIndex;
+			int iWaterMarkType = comboWaterMark.SelectedIndex;
 			ColorDialog watermarkClr = new ColorDialog();
 			watermarkClr.AllowFullOpen = false;
 			watermarkClr.ShowHelp = true;
 			int iResult = 0;
 			int color = 0;
 			// With no watermark type selected, nothing is added.
-			switch(iPosition)
+			switch(iWaterMarkType)
 			{
 				case 0:			//加入文字水印
 				{
