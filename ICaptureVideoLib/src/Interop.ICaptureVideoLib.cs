@@ -36,9 +36,9 @@ namespace ICaptureVideoLib
     /// check also matters because a sink is advised before its delegate is assigned, so an event
     /// arriving in that gap is dropped instead of throwing.
     /// </summary>
-    public void GetImageName(string a)
+    public void GetImageName(string szFileName)
     {
-      if (m_GetImageNameDelegate != null) m_GetImageNameDelegate(a);
+      if (m_GetImageNameDelegate != null) m_GetImageNameDelegate(szFileName);
     }
 
     /// <summary>

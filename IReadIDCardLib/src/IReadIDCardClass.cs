@@ -38,12 +38,12 @@ namespace IReadIDCardLib {
         /// </summary>
         private void Init() {
             IConnectionPoint pConnectionPoint = null;
-            Guid iidd = new Guid(new byte[] {
+            Guid iid = new Guid(new byte[] {
                         243,104,70,161,98,81,250,66,143,187,62,42,107,145,118,103});
             // Asks the component for the connection point of the event interface whose IID is
             // built from the bytes above. If none exists, the out value may be null and later
             // advise calls would fail.
-            m_ConnectionPointContainer.FindConnectionPoint(ref iidd, out pConnectionPoint);
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pConnectionPoint);
             m_ConnectionPoint = pConnectionPoint;
             // The sink helper list starts empty here; each helper added later keeps its own cookie
             // for unadvising.
