@@ -27,22 +27,22 @@ namespace 安全设置
             {
                 // The constructor creates the COM security manager. If it throws, Main stops
                 // before the batch install runs, since this line is outside every try block.
-                OperateTrustSite ss = new OperateTrustSite();
+                OperateTrustSite trustSite = new OperateTrustSite();
                 //添加授信站点
                 try
                 {
                     // These calls share one try block, so an exception from any of them skips
                     // every site after it in the list. The batch step below runs either way
                     // because it sits in its own try block.
-                    ss.addTrustSite("http://203.0.113.18");
-                    ss.addTrustSite("http://203.0.113.21");
-                    ss.addTrustSite("http://203.0.113.168");
-                    ss.addTrustSite("http://*.portal-a.example");
-                    ss.addTrustSite("http://*.portal-b.example");
-                    ss.addTrustSite("http://*.portal-c.example");
-                    ss.addTrustSite("http://*.portal-d.example");
-                    ss.addTrustSite("http://*.portal-e.example");
-                    ss.addTrustSite("http://203.0.113.78");
+                    trustSite.addTrustSite("http://203.0.113.18");
+                    trustSite.addTrustSite("http://203.0.113.21");
+                    trustSite.addTrustSite("http://203.0.113.168");
+                    trustSite.addTrustSite("http://*.portal-a.example");
+                    trustSite.addTrustSite("http://*.portal-b.example");
+                    trustSite.addTrustSite("http://*.portal-c.example");
+                    trustSite.addTrustSite("http://*.portal-d.example");
+                    trustSite.addTrustSite("http://*.portal-e.example");
+                    trustSite.addTrustSite("http://203.0.113.78");
                     
                 }
                 catch (Exception e)
@@ -80,8 +80,8 @@ namespace 安全设置
             RegistryKey name1 = rkr.CreateSubKey("Name1");
             name1.SetValue(":Range", domian, RegistryValueKind.String);
             // Under a Ranges entry, the value name is the protocol and the DWORD is the zone
-            // number. The value 2 matches URLZONE_TRUSTED.
-            name1.SetValue("http", 2, RegistryValueKind.DWord);
+            // number, here the Trusted zone.
+            name1.SetValue("http", OperateTrustSite.URLZONE_TRUSTED, RegistryValueKind.DWord);
         }
 
         private static bool FindAndKillProcessByName(string name)
